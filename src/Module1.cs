@@ -1061,12 +1061,12 @@ internal partial class Module1
 		System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
 		try
 		{
-			// Index errors escaping the form's message loop are swallowed, and the process still
-			// returns 0.
 			System.Windows.Forms.Application.Run(new Plotter.Form1());
 		}
-		catch (System.IndexOutOfRangeException)
+		catch (System.IndexOutOfRangeException exception)
 		{
+			System.Console.Error.WriteLine(exception);
+			return 1;
 		}
 		result = 0;
 		return result;

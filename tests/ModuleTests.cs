@@ -208,6 +208,20 @@ namespace Plotter.Tests
 			Xunit.Assert.InRange(result, now, now + 5);
 		}
 
+		private static void ThrowIndexError(object sender, System.EventArgs e)
+		{
+			System.Windows.Forms.Application.Idle -= ModuleTests.ThrowIndexError;
+			throw new System.IndexOutOfRangeException();
+		}
+
+		[Xunit.Fact]
+		public void MainFailsWhenAnIndexErrorEndsTheWindow()
+		{
+			System.Windows.Forms.Application.SetUnhandledExceptionMode(System.Windows.Forms.UnhandledExceptionMode.ThrowException);
+			System.Windows.Forms.Application.Idle += ModuleTests.ThrowIndexError;
+			Xunit.Assert.NotEqual(0, Module1.Main(new string[0]));
+		}
+
 		[Xunit.Fact]
 		public void DllMainReasonHelpers()
 		{
