@@ -1,7 +1,7 @@
 internal partial class Module1
 {
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal unsafe static std._Fac_node* ib;
+	internal unsafe static std._Fac_node* facetListHead;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
 	internal static uint __native_dllmain_reason = uint.MaxValue;
@@ -13,28 +13,28 @@ internal partial class Module1
 	internal static __enative_startup_state __native_startup_state;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static bool fu;
+	internal static bool processInitialized;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static bool fw;
+	internal static bool nativeInitialized;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static bool gf;
+	internal static bool nativeExitPending;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static bool fv;
+	internal static bool appDomainInitialized;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static int fx;
+	internal static int moduleLoadCount;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal unsafe static void* jr;
+	internal unsafe static void* __onexitbegin_m;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal unsafe static void* js;
+	internal unsafe static void* __onexitend_m;
 
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static uint jq;
+	internal static uint __exit_list_size_m;
 
 	unsafe static Module1()
 	{
@@ -51,19 +51,19 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static bool la()
+	internal static bool NeedsProcessInitialization()
 	{
 		return true;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static bool lb()
+	internal static bool NeedsNativeInitialization()
 	{
 		return true;
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal unsafe static void ls(Native.LanguageSupport* support)
+	internal unsafe static void RunModuleInitializers(Native.LanguageSupport* support)
 	{
 		// The module's variable initializers are called through their metadata tokens, resolved
 		// against this module as the C++ initializer table held them.
@@ -75,19 +75,19 @@ internal partial class Module1
 		Module1.readyFlag = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
 		if (Module1.readyFlag)
 		{
-			if (Module1.lb())
+			if (Module1.NeedsNativeInitialization())
 			{
 				Module1.SetHandleMessage((HandleCell*)support, "The C++ module failed to load during native initialization.\n");
 				Module1.__native_startup_state = __enative_startup_state.__initializing;
 				Module1.__native_startup_state = __enative_startup_state.__initialized;
-				Module1.gf = true;
-				Module1.fw = true;
+				Module1.nativeExitPending = true;
+				Module1.nativeInitialized = true;
 			}
-			if (Module1.la())
+			if (Module1.NeedsProcessInitialization())
 			{
 				Module1.SetHandleMessage((HandleCell*)support, "The C++ module failed to load during process initialization.\n");
 				Module1._initatexit_m();
-				Module1.fu = true;
+				Module1.processInitialized = true;
 			}
 		}
 		else if (Module1.IsStartupInProgress())
@@ -97,18 +97,18 @@ internal partial class Module1
 		Module1.SetHandleMessage((HandleCell*)support, "The C++ module failed to load during appdomain initialization.\n");
 		Module1._initatexit_app_domain();
 		Module1.exitRegistered = 1;
-		Module1.fv = true;
+		Module1.appDomainInitialized = true;
 		Module1.FailOnUnloadRegistration(support);
 	}
 
-	internal unsafe static void le()
+	internal unsafe static void KeepModuleAlive()
 	{
 		Module1.KeepAliveCookie(null);
 	}
 
-	internal unsafe static void lv()
+	internal unsafe static void UninitializeModule()
 	{
-		if (Module1.fu || Module1.fw)
+		if (Module1.processInitialized || Module1.nativeInitialized)
 		{
 			Module1.OnExitCleanup(null);
 		}
@@ -159,10 +159,10 @@ internal partial class Module1
 
 	internal unsafe static void _exit_callback()
 	{
-		if (Module1.jr != null)
+		if (Module1.__onexitbegin_m != null)
 		{
-			Module1.RunExitList(ref Module1.jr, ref Module1.js);
-			Module1.jq = 0u;
+			Module1.RunExitList(ref Module1.__onexitbegin_m, ref Module1.__onexitend_m);
+			Module1.__exit_list_size_m = 0u;
 			Module1.ReleaseLockDepth();
 		}
 	}
@@ -186,7 +186,7 @@ internal partial class Module1
 		encodedEnd = null;
 	}
 
-	internal unsafe static object ng()
+	internal unsafe static object LoadThreadDataObject()
 	{
 		if (Module1.threadDataHandle == null)
 		{
@@ -195,7 +195,7 @@ internal partial class Module1
 		return System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(Module1.threadDataHandle)).Target;
 	}
 
-	internal unsafe static void nf(object value)
+	internal unsafe static void StoreThreadDataObject(object value)
 	{
 		if (Module1.threadDataHandle == null)
 		{
@@ -208,24 +208,24 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void nh()
+	internal unsafe static void FreeThreadDataHandle()
 	{
 		System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(Module1.threadDataHandle)).Free();
 		Module1.threadDataHandle = null;
 	}
 
-	internal unsafe static std._Container_base_aux* ny(std._Iterator_base_aux* iterator)
+	internal unsafe static std._Container_base_aux* GetIteratorContainer(std._Iterator_base_aux* iterator)
 	{
 		std._Container_base_aux* result = Module1.GetAuxContainer(*(std._Aux_cont**)iterator);
 		return result;
 	}
 
-	internal unsafe static void pe(std.eb* container)
+	internal unsafe static void FreeAuxContainer(std.eb* container)
 	{
 		Module1.DeallocateAux((std.ed*)((byte*)container + 4), *(std._Aux_cont**)container, 1u);
 	}
 
-	internal unsafe static void pn()
+	internal unsafe static void ThrowVectorTooLong()
 	{
 		std.logic_error error;
 		fixed (byte* text = System.Text.Encoding.ASCII.GetBytes("vector<Entry> too long\0"))
@@ -235,19 +235,19 @@ internal partial class Module1
 		throw new System.InvalidOperationException(new string(Module1.GetLogicErrorWhat(&error)));
 	}
 
-	internal unsafe static Entry* qm(uint _Count, Entry* ptr)
+	internal unsafe static Entry* AllocateEntryMemory(uint _Count, Entry* ptr)
 	{
 		Entry* result = (Entry*)Module1.@new(_Count * 8u);
 		return result;
 	}
 
-	internal unsafe static std._Aux_cont* qn(uint _Count, std._Container_base_aux* ptr)
+	internal unsafe static std._Aux_cont* AllocateAuxMemory(uint _Count, std._Container_base_aux* ptr)
 	{
 		std._Aux_cont* result = (std._Aux_cont*)Module1.@new(_Count * 4u);
 		return result;
 	}
 
-	internal unsafe static void rc(Entry* _Ptr, Entry* _Val)
+	internal unsafe static void CopyConstructEntry(Entry* _Ptr, Entry* _Val)
 	{
 		Entry* ptr = (Entry*)Module1.ConstructAtAddress(8u, _Ptr);
 		if (ptr != null)
@@ -256,7 +256,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void qg(Entry* _First, uint _Count, Entry* _Val, RawPointer64* _Al)
+	internal unsafe static void UninitializedFill(Entry* _First, uint _Count, Entry* _Val, RawPointer64* _Al)
 	{
 		for (uint i = 0u; i < _Count; i++)
 		{
@@ -264,7 +264,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static Entry* qt(Entry* _First, Entry* _Last, Entry* _Dest, RawPointer64* _Al)
+	internal unsafe static Entry* UninitializedCopy(Entry* _First, Entry* _Last, Entry* _Dest, RawPointer64* _Al)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -273,18 +273,18 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static Entry* rf(Entry* _First, Entry* _Last, Entry* _Dest, RawPointer64* _Al)
+	internal unsafe static Entry* UninitializedMove(Entry* _First, Entry* _Last, Entry* _Dest, RawPointer64* _Al)
 	{
-		Entry* result = Module1.qt(_First, _Last, _Dest, _Al);
+		Entry* result = Module1.UninitializedCopy(_First, _Last, _Dest, _Al);
 		return result;
 	}
 
-	internal unsafe static void qh(Entry* _First, Entry* _Last, RawPointer64* _Al)
+	internal unsafe static void DestroyEntries(Entry* _First, Entry* _Last, RawPointer64* _Al)
 	{
 		Module1.DestroyEntryRange(_First, _Last, _Al, Module1.SelectNonscalarTag(&_First, &_Last));
 	}
 
-	internal unsafe static void my(std._Fac_node* node)
+	internal unsafe static void DeleteNodeFacet(std._Fac_node* node)
 	{
 		Module1.delete(*(std.locale.facet**)((byte*)node + 4));
 	}

@@ -391,9 +391,10 @@ internal partial class Module1
 	internal static bool IsStartupInProgress()
 	{
 		int num;
-		// Startup counts as in progress when la holds and fu is unset, or lb holds, fw is unset
-		// and native startup is still uninitialized.
-		if ((Module1.la() && !Module1.fu) || (Module1.lb() && !Module1.fw && Module1.__native_startup_state == __enative_startup_state.__uninitialized))
+		// Startup counts as in progress when NeedsProcessInitialization holds and processInitialized
+		// is unset, or NeedsNativeInitialization holds, nativeInitialized is unset and native startup
+		// is still uninitialized.
+		if ((Module1.NeedsProcessInitialization() && !Module1.processInitialized) || (Module1.NeedsNativeInitialization() && !Module1.nativeInitialized && Module1.__native_startup_state == __enative_startup_state.__uninitialized))
 		{
 			num = 1;
 		}
@@ -407,7 +408,7 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsSetupComplete()
 	{
-		return Module1.fv;
+		return Module1.appDomainInitialized;
 	}
 
 	internal static void ClearExitRegistered()
@@ -448,7 +449,7 @@ internal partial class Module1
 	internal unsafe static void FailOnAppDomainInit(Native.LanguageSupport* support)
 	{
 		Module1.SetHandleMessage((HandleCell*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		Module1.le();
+		Module1.KeepModuleAlive();
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
@@ -466,16 +467,16 @@ internal partial class Module1
 	internal unsafe static int OnExitCleanup(void* cookie)
 	{
 		Module1._exit_callback();
-		Module1.fu = false;
-		// Only when gf is set are _cexit and the startup-state reset done, and gf is cleared so
-		// that a second call skips them.
-		if (Module1.gf)
+		Module1.processInitialized = false;
+		// Only when nativeExitPending is set are _cexit and the startup-state reset done, and
+		// nativeExitPending is cleared so that a second call skips them.
+		if (Module1.nativeExitPending)
 		{
 			Module1._cexit();
 			Module1.__native_startup_state = __enative_startup_state.__uninitialized;
-			Module1.gf = false;
+			Module1.nativeExitPending = false;
 		}
-		Module1.fw = false;
+		Module1.nativeInitialized = false;
 		return 0;
 	}
 
@@ -487,13 +488,13 @@ internal partial class Module1
 		// to flip shutdownEntered from 0 to 1 atomically.
 		if (Module1.exitRegistered != 0 && System.Threading.Interlocked.Exchange(ref Module1.shutdownEntered, 1) == 0)
 		{
-			// The decrement result is captured before the exit callback runs so that lv is reached
-			// only by the call that takes the counter fx to zero.
-			bool num = System.Threading.Interlocked.Decrement(ref Module1.fx) == 0;
+			// The decrement result is captured before the exit callback runs so that UninitializeModule
+			// is reached only by the call that takes the counter moduleLoadCount to zero.
+			bool num = System.Threading.Interlocked.Decrement(ref Module1.moduleLoadCount) == 0;
 			Module1._app_exit_callback();
 			if ((byte)(num ? 1 : 0) != 0)
 			{
-				Module1.lv();
+				Module1.UninitializeModule();
 			}
 		}
 	}
@@ -504,13 +505,13 @@ internal partial class Module1
 	{
 		try
 		{
-			// Undoes the fx increment taken in InitializeNativeModule; exceptions raised during
-			// this cleanup are reported together with the original load failure.
-			bool flag = (byte)((System.Threading.Interlocked.Decrement(ref Module1.fx) == 0) ? 1 : 0) != 0;
+			// Undoes the moduleLoadCount increment taken in InitializeNativeModule; exceptions raised
+			// during this cleanup are reported together with the original load failure.
+			bool flag = (byte)((System.Threading.Interlocked.Decrement(ref Module1.moduleLoadCount) == 0) ? 1 : 0) != 0;
 			Module1.InvokeAppExitCallback();
 			if (flag)
 			{
-				Module1.lv();
+				Module1.UninitializeModule();
 			}
 		}
 		catch (System.Exception ex)
@@ -534,10 +535,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				System.Threading.Interlocked.Increment(ref Module1.fx);
+				System.Threading.Interlocked.Increment(ref Module1.moduleLoadCount);
 				flag = true;
 			}
-			Module1.ls(support);
+			Module1.RunModuleInitializers(support);
 		}
 		catch (System.Exception ex)
 		{
@@ -650,10 +651,10 @@ internal partial class Module1
 			}
 			// The list is unlinked node by node under the lock: the head advances before its node
 			// is destroyed, so no freed node is ever read.
-			while (Module1.ib != null)
+			while (Module1.facetListHead != null)
 			{
-				ptr = Module1.ib;
-				Module1.ib = *(std._Fac_node**)Module1.ib;
+				ptr = Module1.facetListHead;
+				Module1.facetListHead = *(std._Fac_node**)Module1.facetListHead;
 				Module1.DestroyFacetNode(ptr, 1u);
 			}
 		}
@@ -668,7 +669,7 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyFacetNode(std._Fac_node* node, uint flags)
 	{
-		Module1.my(node);
+		Module1.DeleteNodeFacet(node);
 		// Same flag rule as for entries: bit 0 set means the node memory is deleted after its
 		// teardown.
 		if ((flags & 1u) != 0u)
@@ -682,7 +683,7 @@ internal partial class Module1
 	{
 		// The tidy routine is registered only when the list is empty, meaning only for the first
 		// facet in each cycle, so it is not queued more than once.
-		if (Module1.ib == null)
+		if (Module1.facetListHead == null)
 		{
 			Module1._AtModuleExit_m((delegate*<void>)(&Module1._Fac_tidy_m));
 		}
@@ -695,7 +696,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				*(std._Fac_node**)ptr = Module1.ib;
+				*(std._Fac_node**)ptr = Module1.facetListHead;
 				*(std.locale.facet**)((byte*)ptr + 4) = facet;
 				ptr3 = ptr;
 			}
@@ -714,7 +715,7 @@ internal partial class Module1
 				Module1.delete(ptr);
 			}
 		}
-		Module1.ib = ptr3;
+		Module1.facetListHead = ptr3;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
@@ -738,7 +739,7 @@ internal partial class Module1
 	internal unsafe static void SetThreadDataObject(object value)
 	{
 		Module1.threadDataHandle = null;
-		Module1.nf(value);
+		Module1.StoreThreadDataObject(value);
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
@@ -746,7 +747,7 @@ internal partial class Module1
 	internal static bool HasThreadDataObject()
 	{
 		int num;
-		if (Module1.ng() == null)
+		if (Module1.LoadThreadDataObject() == null)
 		{
 			num = 0;
 		}
@@ -761,12 +762,12 @@ internal partial class Module1
 	internal unsafe static void EnsureThreadData()
 	{
 		// Thread data is created only on first entry; lockDepth counts nested entries, and each
-		// release drops it so that nh runs when it returns to zero.
+		// release drops it so that FreeThreadDataHandle runs when it returns to zero.
 		if (!Module1.HasThreadDataObject())
 		{
 			object value = new object();
 			Module1.threadDataHandle = null;
-			Module1.nf(value);
+			Module1.StoreThreadDataObject(value);
 			Module1.lockDepth = 0;
 		}
 		Module1.lockDepth++;
@@ -780,20 +781,20 @@ internal partial class Module1
 		Module1.lockDepth--;
 		if (Module1.lockDepth == 0)
 		{
-			Module1.nh();
+			Module1.FreeThreadDataHandle();
 		}
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static void EnterThreadDataLock()
 	{
-		System.Threading.Monitor.Enter(Module1.ng());
+		System.Threading.Monitor.Enter(Module1.LoadThreadDataObject());
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static void ExitThreadDataLock()
 	{
-		System.Threading.Monitor.Exit(Module1.ng());
+		System.Threading.Monitor.Exit(Module1.LoadThreadDataObject());
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
@@ -805,7 +806,7 @@ internal partial class Module1
 		// monitor was actually entered.
 		if (Module1.HasThreadDataObject())
 		{
-			System.Threading.Monitor.Enter(Module1.ng());
+			System.Threading.Monitor.Enter(Module1.LoadThreadDataObject());
 			result = true;
 		}
 		return result;
@@ -818,7 +819,7 @@ internal partial class Module1
 		bool result = false;
 		if (Module1.HasThreadDataObject())
 		{
-			System.Threading.Monitor.Exit(Module1.ng());
+			System.Threading.Monitor.Exit(Module1.LoadThreadDataObject());
 			result = true;
 		}
 		return result;
@@ -838,7 +839,7 @@ internal partial class Module1
 		Module1.lockDepth--;
 		if (Module1.lockDepth == 0)
 		{
-			Module1.nh();
+			Module1.FreeThreadDataHandle();
 		}
 	}
 
@@ -852,9 +853,9 @@ internal partial class Module1
 			// 128 bytes holds 32 four-byte function pointers, matching the capacity of 32; begin
 			// and end start equal, so the list is empty.
 			System.IntPtr intPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-			Module1.jr = (delegate*<void>*)Module1._encode_pointer(intPtr.ToPointer());
-			Module1.js = Module1.jr;
-			Module1.jq = 32u;
+			Module1.__onexitbegin_m = (delegate*<void>*)Module1._encode_pointer(intPtr.ToPointer());
+			Module1.__onexitend_m = Module1.__onexitbegin_m;
+			Module1.__exit_list_size_m = 32u;
 			result = 1;
 		}
 		return result;
@@ -1082,7 +1083,7 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseVector(std.du* vector)
 	{
-		Module1.pe((std.eb*)vector);
+		Module1.FreeAuxContainer((std.eb*)vector);
 	}
 
 	internal unsafe static uint GetVectorCount(std.cg* vector)
@@ -1131,11 +1132,11 @@ internal partial class Module1
 		}
 		else
 		{
-			// Requests larger than MaxAllocationSize are routed to pn instead of allocating; the
-			// pointers stay null in that branch.
+			// Requests larger than MaxAllocationSize are routed to ThrowVectorTooLong instead of
+			// allocating; the pointers stay null in that branch.
 			if (Module1.GetVectorCapacity(vector) < _Capacity)
 			{
-				Module1.pn();
+				Module1.ThrowVectorTooLong();
 			}
 			else
 			{
@@ -1150,7 +1151,7 @@ internal partial class Module1
 
 	internal unsafe static Entry* FillEntries(std.cg* vector, Entry* _Ptr, uint _Count, Entry* _Val)
 	{
-		Module1.qg(_Ptr, _Count, _Val, (RawPointer64*)((byte*)vector + 8));
+		Module1.UninitializedFill(_Ptr, _Count, _Val, (RawPointer64*)((byte*)vector + 8));
 		// The returned pointer is one past the filled block, _Ptr + _Count * 8 bytes; with _Count
 		// = 4 it lands 32 bytes after _Ptr.
 		Entry* result = (Entry*)((byte*)_Ptr + (int)(_Count * 8u));
@@ -1182,12 +1183,12 @@ internal partial class Module1
 
 	internal unsafe static void DestroyRange(std.cg* vector, Entry* _First, Entry* _Last)
 	{
-		Module1.qh(_First, _Last, (RawPointer64*)((byte*)vector + 8));
+		Module1.DestroyEntries(_First, _Last, (RawPointer64*)((byte*)vector + 8));
 	}
 
 	internal unsafe static Entry* AllocateEntries(RawPointer64* allocator, uint _Count)
 	{
-		Entry* result = Module1.qm(_Count, (Entry*)null);
+		Entry* result = Module1.AllocateEntryMemory(_Count, (Entry*)null);
 		return result;
 	}
 
@@ -1217,7 +1218,7 @@ internal partial class Module1
 		}
 		// Dereference is allowed only strictly before end (offset +16 of the owning container); an
 		// iterator sitting at end passes the range check in InitIteratorAt but fails here.
-		if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)Module1.ny((std._Iterator_base_aux*)iterator) + 16)))
+		if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)Module1.GetIteratorContainer((std._Iterator_base_aux*)iterator) + 16)))
 		{
 			Module1._invalid_parameter_noinfo();
 		}
@@ -1282,7 +1283,7 @@ internal partial class Module1
 
 	internal unsafe static std._Aux_cont* AllocateAux(std.ed* allocator, uint _Count)
 	{
-		std._Aux_cont* result = Module1.qn(_Count, (std._Container_base_aux*)null);
+		std._Aux_cont* result = Module1.AllocateAuxMemory(_Count, (std._Container_base_aux*)null);
 		return result;
 	}
 
@@ -1314,7 +1315,7 @@ internal partial class Module1
 		// (offsets +12 and +16 of the container); landing exactly on end is allowed, but stepping
 		// below begin or past end reports an invalid parameter. Each step is 8 bytes, so _Off = 3
 		// moves the pointer 24 bytes.
-		if ((uint)(*(int*)((byte*)iterator + 4) + _Off * 8) > (uint)(*(int*)((byte*)Module1.ny((std._Iterator_base_aux*)iterator) + 16)) || (uint)(*(int*)((byte*)iterator + 4) + _Off * 8) < (uint)(*(int*)((byte*)Module1.ny((std._Iterator_base_aux*)iterator) + 12)))
+		if ((uint)(*(int*)((byte*)iterator + 4) + _Off * 8) > (uint)(*(int*)((byte*)Module1.GetIteratorContainer((std._Iterator_base_aux*)iterator) + 16)) || (uint)(*(int*)((byte*)iterator + 4) + _Off * 8) < (uint)(*(int*)((byte*)Module1.GetIteratorContainer((std._Iterator_base_aux*)iterator) + 12)))
 		{
 			Module1._invalid_parameter_noinfo();
 		}
@@ -1404,7 +1405,7 @@ internal partial class Module1
 
 	internal unsafe static Entry* UninitCopyRange(std.cg* vector, Entry* _First, Entry* _Last, Entry* _Ptr)
 	{
-		Entry* result = Module1.qt(_First, _Last, _Ptr, (RawPointer64*)((byte*)vector + 8));
+		Entry* result = Module1.UninitializedCopy(_First, _Last, _Ptr, (RawPointer64*)((byte*)vector + 8));
 		return result;
 	}
 
@@ -1450,7 +1451,7 @@ internal partial class Module1
 
 	internal unsafe static void ConstructEntry(RawPointer64* allocator, Entry* _Ptr, Entry* _Val)
 	{
-		Module1.rc(_Ptr, _Val);
+		Module1.CopyConstructEntry(_Ptr, _Val);
 	}
 
 	internal unsafe static void DestroyEntryAt(RawPointer64* allocator, Entry* _Ptr)
@@ -1466,7 +1467,7 @@ internal partial class Module1
 
 	internal unsafe static Entry* MoveRangeUninit(Entry* _First, Entry* _Last, Entry* _Dest, RawPointer64* _Al, std._Undefined_move_tag moveTag, std._Range_checked_iterator_tag rangeTag)
 	{
-		Entry* result = Module1.rf(_First, _Last, _Dest, _Al);
+		Entry* result = Module1.UninitializedMove(_First, _Last, _Dest, _Al);
 		return result;
 	}
 

@@ -65,7 +65,7 @@ namespace Plotter.Tests
 			Module1.OnAppDomainUnload(null, System.EventArgs.Empty);
 			Xunit.Assert.Equal(new[] { "last" }, ModuleTests.calls);
 			Xunit.Assert.Equal(__enative_startup_state.__uninitialized, Module1.__native_startup_state);
-			Xunit.Assert.False(Module1.gf);
+			Xunit.Assert.False(Module1.nativeExitPending);
 			Module1.__native_startup_state = __enative_startup_state.__initialized;
 			Module1.OnExitCleanup(null);
 			Xunit.Assert.Equal(__enative_startup_state.__initialized, Module1.__native_startup_state);
@@ -121,9 +121,9 @@ namespace Plotter.Tests
 			Module1.RegisterFacet((std.locale.facet*)Module1.@new(8u));
 			Module1.RegisterFacet((std.locale.facet*)Module1.@new(8u));
 			Xunit.Assert.Equal(length + 1, ModuleTests.AppExitListLength());
-			Xunit.Assert.True(Module1.ib != null);
+			Xunit.Assert.True(Module1.facetListHead != null);
 			Module1._Fac_tidy_m();
-			Xunit.Assert.True(Module1.ib == null);
+			Xunit.Assert.True(Module1.facetListHead == null);
 			Module1.__onexitend_app_domain = Module1._encode_pointer((void**)Module1._decode_pointer(Module1.__onexitend_app_domain) - 1);
 		}
 
