@@ -220,9 +220,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void FreeAuxContainer(std.eb* container)
+	internal unsafe static void FreeAuxContainer(std.AuxContainerOwner* container)
 	{
-		Module1.DeallocateAux((std.ed*)((byte*)container + 4), *(std._Aux_cont**)container, 1u);
+		Module1.DeallocateAux((std.AuxAllocator*)((byte*)container + 4), *(std._Aux_cont**)container, 1u);
 	}
 
 	internal unsafe static void ThrowVectorTooLong()
@@ -230,7 +230,7 @@ internal partial class Module1
 		std.logic_error error;
 		fixed (byte* text = System.Text.Encoding.ASCII.GetBytes("vector<Entry> too long\0"))
 		{
-			Module1.StringConstruct((std.ad*)((byte*)&error + 12), (sbyte*)text);
+			Module1.StringConstruct((std.CharString*)((byte*)&error + 12), (sbyte*)text);
 		}
 		throw new System.InvalidOperationException(new string(Module1.GetLogicErrorWhat(&error)));
 	}
@@ -256,7 +256,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void UninitializedFill(Entry* _First, uint _Count, Entry* _Val, RawPointer64* _Al)
+	internal unsafe static void UninitializedFill(Entry* _First, uint _Count, Entry* _Val, EntryAllocator* _Al)
 	{
 		for (uint i = 0u; i < _Count; i++)
 		{
@@ -264,7 +264,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static Entry* UninitializedCopy(Entry* _First, Entry* _Last, Entry* _Dest, RawPointer64* _Al)
+	internal unsafe static Entry* UninitializedCopy(Entry* _First, Entry* _Last, Entry* _Dest, EntryAllocator* _Al)
 	{
 		for (; _First != _Last; _First++, _Dest++)
 		{
@@ -273,13 +273,13 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static Entry* UninitializedMove(Entry* _First, Entry* _Last, Entry* _Dest, RawPointer64* _Al)
+	internal unsafe static Entry* UninitializedMove(Entry* _First, Entry* _Last, Entry* _Dest, EntryAllocator* _Al)
 	{
 		Entry* result = Module1.UninitializedCopy(_First, _Last, _Dest, _Al);
 		return result;
 	}
 
-	internal unsafe static void DestroyEntries(Entry* _First, Entry* _Last, RawPointer64* _Al)
+	internal unsafe static void DestroyEntries(Entry* _First, Entry* _Last, EntryAllocator* _Al)
 	{
 		Module1.DestroyEntryRange(_First, _Last, _Al, Module1.SelectNonscalarTag(&_First, &_Last));
 	}
@@ -289,9 +289,9 @@ internal partial class Module1
 		Module1.delete(*(std.locale.facet**)((byte*)node + 4));
 	}
 
-	internal unsafe static std.cg* ConstructVector(std.cg* vector, uint _Count)
+	internal unsafe static std.EntryVector* ConstructVector(std.EntryVector* vector, uint _Count)
 	{
-		std._Aux_cont* aux = Module1.AllocateAux((std.ed*)((byte*)vector + 4), 1u);
+		std._Aux_cont* aux = Module1.AllocateAux((std.AuxAllocator*)((byte*)vector + 4), 1u);
 		Module1.SetAuxContainer(aux, (std._Container_base_aux*)vector);
 		*(std._Aux_cont**)vector = aux;
 		Entry entry;
@@ -303,17 +303,17 @@ internal partial class Module1
 		return vector;
 	}
 
-	internal unsafe static void DestroyVector(std.cg* vector)
+	internal unsafe static void DestroyVector(std.EntryVector* vector)
 	{
 		Entry* first = *(Entry**)((byte*)vector + 12);
 		if (first != null)
 		{
 			Module1.DestroyRange(vector, first, *(Entry**)((byte*)vector + 16));
-			Module1.DeallocateEntries((RawPointer64*)((byte*)vector + 8), first, (uint)(*(Entry**)((byte*)vector + 20) - first));
+			Module1.DeallocateEntries((EntryAllocator*)((byte*)vector + 8), first, (uint)(*(Entry**)((byte*)vector + 20) - first));
 		}
 		*(int*)((byte*)vector + 12) = 0;
 		*(int*)((byte*)vector + 16) = 0;
 		*(int*)((byte*)vector + 20) = 0;
-		Module1.ReleaseVector((std.du*)vector);
+		Module1.ReleaseVector((std.EntryVectorBase*)vector);
 	}
 }

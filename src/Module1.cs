@@ -95,16 +95,16 @@ internal partial class Module1
 	[System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "StringConstruct", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe extern static std.ad* StringConstruct(std.ad* p0, std.ad* p1);
+	public unsafe extern static std.CharString* StringConstruct(std.CharString* p0, std.CharString* p1);
 
 	[System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "StringDestroy", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe extern static void StringDestroy(std.ad* p0);
+	public unsafe extern static void StringDestroy(std.CharString* p0);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe static partial sbyte* StringCharacters(std.ad* p0);
+	public unsafe static partial sbyte* StringCharacters(std.CharString* p0);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
@@ -167,42 +167,42 @@ internal partial class Module1
 	[System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "StreamRelease", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe extern static void StreamRelease(std.cq* p0);
+	public unsafe extern static void StreamRelease(std.FileOutputStream* p0);
 
 	[System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "StringConstruct", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe extern static std.ad* StringConstruct(std.ad* p0);
+	public unsafe extern static std.CharString* StringConstruct(std.CharString* p0);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe static partial std.ad* StringConstruct(std.ad* p0, sbyte* p1);
+	public unsafe static partial std.CharString* StringConstruct(std.CharString* p0, sbyte* p1);
 
 	[System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "StringAssign", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe extern static std.ad* StringAssign(std.ad* p0, sbyte* p1);
+	public unsafe extern static std.CharString* StringAssign(std.CharString* p0, sbyte* p1);
 
 	[System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "StreamWriteInt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe extern static std.cq* StreamWriteInt(std.cq* p0, int p1);
+	public unsafe extern static std.FileOutputStream* StreamWriteInt(std.FileOutputStream* p0, int p1);
 
 	[System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "StreamCheck", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public unsafe extern static bool StreamCheck(std.cq* p0);
+	public unsafe extern static bool StreamCheck(std.FileOutputStream* p0);
 
 	[System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "StreamInit", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe extern static void StreamInit(std.cq* p0, sbyte* p1, int p2, int p3);
+	public unsafe extern static void StreamInit(std.FileOutputStream* p0, sbyte* p1, int p2, int p3);
 
 	[System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "StreamFlush", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe extern static void StreamFlush(std.cq* p0);
+	public unsafe extern static void StreamFlush(std.FileOutputStream* p0);
 
 	[System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "HandleCopy", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -227,7 +227,7 @@ internal partial class Module1
 	[System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "StreamWriteString", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe extern static std.ak* StreamWriteString(std.ak* p0, std.ad* p1);
+	public unsafe extern static std.OutputStream* StreamWriteString(std.OutputStream* p0, std.CharString* p1);
 
 	[System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "exit", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -605,13 +605,13 @@ internal partial class Module1
 	internal unsafe static sbyte* GetLogicErrorWhat(std.logic_error* error)
 	{
 		// The message text is read from a string stored 12 bytes into the error object.
-		sbyte* result = Module1.StringCharacters((std.ad*)((byte*)error + 12));
+		sbyte* result = Module1.StringCharacters((std.CharString*)((byte*)error + 12));
 		return result;
 	}
 
 	internal unsafe static sbyte* GetRuntimeErrorWhat(std.runtime_error* error)
 	{
-		sbyte* result = Module1.StringCharacters((std.ad*)((byte*)error + 12));
+		sbyte* result = Module1.StringCharacters((std.CharString*)((byte*)error + 12));
 		return result;
 	}
 
@@ -1073,7 +1073,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static uint GetVectorSize(std.cg* vector)
+	internal unsafe static uint GetVectorSize(std.EntryVector* vector)
 	{
 		// Size is (last - first) / 8, read from offsets +16 and +12. Example: first at 1000, last
 		// at 1024 gives 3 entries.
@@ -1081,12 +1081,12 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void ReleaseVector(std.du* vector)
+	internal unsafe static void ReleaseVector(std.EntryVectorBase* vector)
 	{
-		Module1.FreeAuxContainer((std.eb*)vector);
+		Module1.FreeAuxContainer((std.AuxContainerOwner*)vector);
 	}
 
-	internal unsafe static uint GetVectorCount(std.cg* vector)
+	internal unsafe static uint GetVectorCount(std.EntryVector* vector)
 	{
 		int num;
 		// A vector that never allocated has first == null; this returns 0 instead of subtracting
@@ -1105,22 +1105,22 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static std.ea* GetVectorBegin(std.cg* vector, std.ea* iterator)
+	internal unsafe static std.EntryIterator* GetVectorBegin(std.EntryVector* vector, std.EntryIterator* iterator)
 	{
 		Module1.MakeIterator(iterator, *(Entry**)((byte*)vector + 12), (std._Container_base_aux*)vector);
-		std.ea* result = iterator;
+		std.EntryIterator* result = iterator;
 		return result;
 	}
 
-	internal unsafe static std.ea* GetVectorEnd(std.cg* vector, std.ea* iterator)
+	internal unsafe static std.EntryIterator* GetVectorEnd(std.EntryVector* vector, std.EntryIterator* iterator)
 	{
 		Module1.MakeIterator(iterator, *(Entry**)((byte*)vector + 16), (std._Container_base_aux*)vector);
-		std.ea* result = iterator;
+		std.EntryIterator* result = iterator;
 		return result;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal unsafe static bool ReserveVector(std.cg* vector, uint _Capacity)
+	internal unsafe static bool ReserveVector(std.EntryVector* vector, uint _Capacity)
 	{
 		*(int*)((byte*)vector + 12) = 0;
 		*(int*)((byte*)vector + 16) = 0;
@@ -1140,7 +1140,7 @@ internal partial class Module1
 			}
 			else
 			{
-				*(Entry**)((byte*)vector + 12) = Module1.AllocateEntries((RawPointer64*)((byte*)vector + 8), _Capacity);
+				*(Entry**)((byte*)vector + 12) = Module1.AllocateEntries((EntryAllocator*)((byte*)vector + 8), _Capacity);
 				*(int*)((byte*)vector + 16) = *(int*)((byte*)vector + 12);
 				*(int*)((byte*)vector + 20) = *(int*)((byte*)vector + 12) + (int)_Capacity * 8;
 			}
@@ -1149,68 +1149,68 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static Entry* FillEntries(std.cg* vector, Entry* _Ptr, uint _Count, Entry* _Val)
+	internal unsafe static Entry* FillEntries(std.EntryVector* vector, Entry* _Ptr, uint _Count, Entry* _Val)
 	{
-		Module1.UninitializedFill(_Ptr, _Count, _Val, (RawPointer64*)((byte*)vector + 8));
+		Module1.UninitializedFill(_Ptr, _Count, _Val, (EntryAllocator*)((byte*)vector + 8));
 		// The returned pointer is one past the filled block, _Ptr + _Count * 8 bytes; with _Count
 		// = 4 it lands 32 bytes after _Ptr.
 		Entry* result = (Entry*)((byte*)_Ptr + (int)(_Count * 8u));
 		return result;
 	}
 
-	internal unsafe static RawPointer64* GetAllocator(RawPointer64* allocator)
+	internal unsafe static EntryAllocator* GetAllocator(EntryAllocator* allocator)
 	{
 		return allocator;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static RawPointer64* AssignAllocator(RawPointer64* target, RawPointer64* source)
+	internal unsafe static EntryAllocator* AssignAllocator(EntryAllocator* target, EntryAllocator* source)
 	{
 		return target;
 	}
 
-	internal unsafe static Entry* DereferenceIterator(std.ea* iterator)
+	internal unsafe static Entry* DereferenceIterator(std.EntryIterator* iterator)
 	{
-		Entry* result = Module1.DereferenceChecked((std.cl*)iterator);
+		Entry* result = Module1.DereferenceChecked((std.EntryConstIterator*)iterator);
 		return result;
 	}
 
-	internal unsafe static uint GetVectorCapacity(std.cg* vector)
+	internal unsafe static uint GetVectorCapacity(std.EntryVector* vector)
 	{
-		uint result = Module1.MaxAllocationSize((RawPointer64*)((byte*)vector + 8));
+		uint result = Module1.MaxAllocationSize((EntryAllocator*)((byte*)vector + 8));
 		return result;
 	}
 
-	internal unsafe static void DestroyRange(std.cg* vector, Entry* _First, Entry* _Last)
+	internal unsafe static void DestroyRange(std.EntryVector* vector, Entry* _First, Entry* _Last)
 	{
-		Module1.DestroyEntries(_First, _Last, (RawPointer64*)((byte*)vector + 8));
+		Module1.DestroyEntries(_First, _Last, (EntryAllocator*)((byte*)vector + 8));
 	}
 
-	internal unsafe static Entry* AllocateEntries(RawPointer64* allocator, uint _Count)
+	internal unsafe static Entry* AllocateEntries(EntryAllocator* allocator, uint _Count)
 	{
 		Entry* result = Module1.AllocateEntryMemory(_Count, (Entry*)null);
 		return result;
 	}
 
-	internal unsafe static void DeallocateAux(std.ed* allocator, std._Aux_cont* _Ptr, uint count)
+	internal unsafe static void DeallocateAux(std.AuxAllocator* allocator, std._Aux_cont* _Ptr, uint count)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.ea* MakeIterator(std.ea* iterator, Entry* _Ptr, std._Container_base_aux* _Pvector)
+	internal unsafe static std.EntryIterator* MakeIterator(std.EntryIterator* iterator, Entry* _Ptr, std._Container_base_aux* _Pvector)
 	{
-		Module1.InitIteratorAt((std.cl*)iterator, _Ptr, _Pvector);
+		Module1.InitIteratorAt((std.EntryConstIterator*)iterator, _Ptr, _Pvector);
 		return iterator;
 	}
 
-	internal unsafe static std.ea* AdvanceIterator(std.ea* iterator, int _Off)
+	internal unsafe static std.EntryIterator* AdvanceIterator(std.EntryIterator* iterator, int _Off)
 	{
-		Module1.OffsetIterator((std.cl*)iterator, _Off);
-		std.ea* result = iterator;
+		Module1.OffsetIterator((std.EntryConstIterator*)iterator, _Off);
+		std.EntryIterator* result = iterator;
 		return result;
 	}
 
-	internal unsafe static Entry* DereferenceChecked(std.cl* iterator)
+	internal unsafe static Entry* DereferenceChecked(std.EntryConstIterator* iterator)
 	{
 		if (!Module1.IteratorIsValid((std._Iterator_base_aux*)iterator))
 		{
@@ -1226,7 +1226,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static int IteratorDistance(std.cl* iterator, std.cl* _Right)
+	internal unsafe static int IteratorDistance(std.EntryConstIterator* iterator, std.EntryConstIterator* _Right)
 	{
 		// Subtracting is only meaningful for a valid iterator whose partner belongs to the same
 		// container; otherwise an invalid parameter is reported before the difference is taken.
@@ -1242,7 +1242,7 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal unsafe static bool IteratorNotEqual(std.cl* iterator, std.cl* _Right)
+	internal unsafe static bool IteratorNotEqual(std.EntryConstIterator* iterator, std.EntryConstIterator* _Right)
 	{
 		int num;
 		if (!Module1.IteratorEquals(iterator, _Right))
@@ -1257,12 +1257,12 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void DeallocateEntries(RawPointer64* allocator, Entry* _Ptr, uint count)
+	internal unsafe static void DeallocateEntries(EntryAllocator* allocator, Entry* _Ptr, uint count)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static uint MaxAllocationSize(RawPointer64* allocator)
+	internal unsafe static uint MaxAllocationSize(EntryAllocator* allocator)
 	{
 		// 536870911 is 0x1FFFFFFF, the largest count of 8-byte entries whose byte size still fits
 		// in a 32-bit unsigned value (536870911 * 8 = 4294967288).
@@ -1281,15 +1281,15 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static std._Aux_cont* AllocateAux(std.ed* allocator, uint _Count)
+	internal unsafe static std._Aux_cont* AllocateAux(std.AuxAllocator* allocator, uint _Count)
 	{
 		std._Aux_cont* result = Module1.AllocateAuxMemory(_Count, (std._Container_base_aux*)null);
 		return result;
 	}
 
-	internal unsafe static std.cl* InitIteratorAt(std.cl* iterator, Entry* _Ptr, std._Container_base_aux* _Pvector)
+	internal unsafe static std.EntryConstIterator* InitIteratorAt(std.EntryConstIterator* iterator, Entry* _Ptr, std._Container_base_aux* _Pvector)
 	{
-		Module1.InitBaseIterator((std.eg*)iterator);
+		Module1.InitBaseIterator((std.RandomAccessIteratorBase*)iterator);
 		// An iterator may only be built for a non-null container and a pointer in [begin, end]
 		// inclusive; end itself is a legal position for construction even though it cannot be
 		// dereferenced.
@@ -1305,7 +1305,7 @@ internal partial class Module1
 		return iterator;
 	}
 
-	internal unsafe static std.cl* OffsetIterator(std.cl* iterator, int _Off)
+	internal unsafe static std.EntryConstIterator* OffsetIterator(std.EntryConstIterator* iterator, int _Off)
 	{
 		if (!Module1.IteratorIsValid((std._Iterator_base_aux*)iterator))
 		{
@@ -1320,12 +1320,12 @@ internal partial class Module1
 			Module1._invalid_parameter_noinfo();
 		}
 		*(int*)((byte*)iterator + 4) = *(int*)((byte*)iterator + 4) + _Off * 8;
-		std.cl* result = iterator;
+		std.EntryConstIterator* result = iterator;
 		return result;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal unsafe static bool IteratorEquals(std.cl* iterator, std.cl* _Right)
+	internal unsafe static bool IteratorEquals(std.EntryConstIterator* iterator, std.EntryConstIterator* _Right)
 	{
 		// Equality is checked under the same rule as distance: both iterators must be bound to the
 		// same container, and the left one must be bound at all.
@@ -1346,13 +1346,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static std.eg* InitBaseIterator(std.eg* iterator)
+	internal unsafe static std.RandomAccessIteratorBase* InitBaseIterator(std.RandomAccessIteratorBase* iterator)
 	{
-		Module1.InitIteratorBase((std.eh*)iterator);
+		Module1.InitIteratorBase((std.IteratorBase*)iterator);
 		return iterator;
 	}
 
-	internal unsafe static std.eh* InitIteratorBase(std.eh* iterator)
+	internal unsafe static std.IteratorBase* InitIteratorBase(std.IteratorBase* iterator)
 	{
 		Module1.ResetIteratorBase((std._Iterator_base_aux*)iterator);
 		return iterator;
@@ -1403,13 +1403,13 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static Entry* UninitCopyRange(std.cg* vector, Entry* _First, Entry* _Last, Entry* _Ptr)
+	internal unsafe static Entry* UninitCopyRange(std.EntryVector* vector, Entry* _First, Entry* _Last, Entry* _Ptr)
 	{
-		Entry* result = Module1.UninitializedCopy(_First, _Last, _Ptr, (RawPointer64*)((byte*)vector + 8));
+		Entry* result = Module1.UninitializedCopy(_First, _Last, _Ptr, (EntryAllocator*)((byte*)vector + 8));
 		return result;
 	}
 
-	internal unsafe static std.ed* AllocatorSelf(std.ed* target, RawPointer64* source)
+	internal unsafe static std.AuxAllocator* AllocatorSelf(std.AuxAllocator* target, EntryAllocator* source)
 	{
 		return target;
 	}
@@ -1432,7 +1432,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void DestroyEntryRange(Entry* _First, Entry* _Last, RawPointer64* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyEntryRange(Entry* _First, Entry* _Last, EntryAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		// Walks 8 bytes at a time; _First and _Last must both lie in the same block of entries, or
 		// the loop never meets _Last.
@@ -1449,12 +1449,12 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void ConstructEntry(RawPointer64* allocator, Entry* _Ptr, Entry* _Val)
+	internal unsafe static void ConstructEntry(EntryAllocator* allocator, Entry* _Ptr, Entry* _Val)
 	{
 		Module1.CopyConstructEntry(_Ptr, _Val);
 	}
 
-	internal unsafe static void DestroyEntryAt(RawPointer64* allocator, Entry* _Ptr)
+	internal unsafe static void DestroyEntryAt(EntryAllocator* allocator, Entry* _Ptr)
 	{
 		Module1.DestroyEntryPtr(_Ptr);
 	}
@@ -1465,7 +1465,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static Entry* MoveRangeUninit(Entry* _First, Entry* _Last, Entry* _Dest, RawPointer64* _Al, std._Undefined_move_tag moveTag, std._Range_checked_iterator_tag rangeTag)
+	internal unsafe static Entry* MoveRangeUninit(Entry* _First, Entry* _Last, Entry* _Dest, EntryAllocator* _Al, std._Undefined_move_tag moveTag, std._Range_checked_iterator_tag rangeTag)
 	{
 		Entry* result = Module1.UninitializedMove(_First, _Last, _Dest, _Al);
 		return result;

@@ -6,7 +6,7 @@ internal struct Entry
 
 [System.Runtime.CompilerServices.NativeCppClass]
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 1)]
-internal struct RawPointer64
+internal struct EntryAllocator
 {
 }
 
@@ -66,19 +66,19 @@ namespace std
 {
 	[System.Runtime.CompilerServices.NativeCppClass]
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 24)]
-	internal struct cg
+	internal struct EntryVector
 	{
 	}
 
 	[System.Runtime.CompilerServices.NativeCppClass]
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-	internal struct cl
+	internal struct EntryConstIterator
 	{
 	}
 
 	[System.Runtime.CompilerServices.NativeCppClass]
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-	internal struct ea
+	internal struct EntryIterator
 	{
 	}
 
@@ -102,31 +102,31 @@ namespace std
 
 	[System.Runtime.CompilerServices.NativeCppClass]
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-	internal struct eg
+	internal struct RandomAccessIteratorBase
 	{
 	}
 
 	[System.Runtime.CompilerServices.NativeCppClass]
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-	internal struct eh
+	internal struct IteratorBase
 	{
 	}
 
 	[System.Runtime.CompilerServices.NativeCppClass]
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
-	internal struct eb
+	internal struct AuxContainerOwner
 	{
 	}
 
 	[System.Runtime.CompilerServices.NativeCppClass]
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)]
-	internal struct du
+	internal struct EntryVectorBase
 	{
 	}
 
 	[System.Runtime.CompilerServices.NativeCppClass]
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 1)]
-	internal struct ed
+	internal struct AuxAllocator
 	{
 	}
 
@@ -203,19 +203,19 @@ namespace std
 
 	[System.Runtime.CompilerServices.NativeCppClass]
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
-	internal struct ad
+	internal struct CharString
 	{
 	}
 
 	[System.Runtime.CompilerServices.NativeCppClass]
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 1)]
-	internal struct ak
+	internal struct OutputStream
 	{
 	}
 
 	[System.Runtime.CompilerServices.NativeCppClass]
 	[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 1)]
-	internal struct cq
+	internal struct FileOutputStream
 	{
 	}
 

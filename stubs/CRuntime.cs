@@ -54,7 +54,7 @@ internal partial class Module1
 		return System.Math.Abs(p0);
 	}
 
-	public unsafe static partial std.ad* StringConstruct(std.ad* p0, sbyte* p1)
+	public unsafe static partial std.CharString* StringConstruct(std.CharString* p0, sbyte* p1)
 	{
 		int length = 0;
 		while (p1[length] != 0)
@@ -67,7 +67,7 @@ internal partial class Module1
 		return p0;
 	}
 
-	public unsafe static partial sbyte* StringCharacters(std.ad* p0)
+	public unsafe static partial sbyte* StringCharacters(std.CharString* p0)
 	{
 		return *(sbyte**)p0;
 	}

@@ -141,7 +141,7 @@ namespace Plotter.Tests
 		[Xunit.Fact]
 		public void VectorHoldsItsZeroEntriesAndRefusesBadSizes()
 		{
-			std.cg vector;
+			std.EntryVector vector;
 			Module1.ConstructVector(&vector, 3u);
 			try
 			{
@@ -158,8 +158,8 @@ namespace Plotter.Tests
 			{
 				Module1.DestroyVector(&vector);
 			}
-			std.cg empty;
-			std.cg* pointer = &empty;
+			std.EntryVector empty;
+			std.EntryVector* pointer = &empty;
 			Xunit.Assert.False(Module1.ReserveVector(pointer, 0u));
 			System.Exception error = Xunit.Assert.Throws<System.InvalidOperationException>(() => Module1.ReserveVector(pointer, Module1.MaxAllocationSize(null) + 1u));
 			Xunit.Assert.Equal("vector<Entry> too long", error.Message);
@@ -168,24 +168,24 @@ namespace Plotter.Tests
 		[Xunit.Fact]
 		public void CheckedIteratorsStayInsideTheirVector()
 		{
-			std.cg vector;
-			std.cg other;
+			std.EntryVector vector;
+			std.EntryVector other;
 			Module1.ConstructVector(&vector, 3u);
 			Module1.ConstructVector(&other, 1u);
 			try
 			{
-				std.ea begin;
-				std.ea end;
-				std.ea otherBegin;
-				std.ea* beginPointer = Module1.GetVectorBegin(&vector, &begin);
-				std.ea* endPointer = Module1.GetVectorEnd(&vector, &end);
-				std.ea* otherPointer = Module1.GetVectorBegin(&other, &otherBegin);
-				Xunit.Assert.Equal(3, Module1.IteratorDistance((std.cl*)endPointer, (std.cl*)beginPointer));
+				std.EntryIterator begin;
+				std.EntryIterator end;
+				std.EntryIterator otherBegin;
+				std.EntryIterator* beginPointer = Module1.GetVectorBegin(&vector, &begin);
+				std.EntryIterator* endPointer = Module1.GetVectorEnd(&vector, &end);
+				std.EntryIterator* otherPointer = Module1.GetVectorBegin(&other, &otherBegin);
+				Xunit.Assert.Equal(3, Module1.IteratorDistance((std.EntryConstIterator*)endPointer, (std.EntryConstIterator*)beginPointer));
 				Module1.SetMass(*(Entry**)((byte*)&vector + 12) + 2, 7f);
 				Xunit.Assert.Equal(7f, Module1.GetMass(Module1.DereferenceIterator(Module1.AdvanceIterator(beginPointer, 2))));
 				Xunit.Assert.Throws<System.ArgumentException>(() => Module1.DereferenceIterator(endPointer));
 				Xunit.Assert.Throws<System.ArgumentException>(() => Module1.AdvanceIterator(endPointer, 1));
-				Xunit.Assert.Throws<System.ArgumentException>(() => Module1.IteratorEquals((std.cl*)beginPointer, (std.cl*)otherPointer));
+				Xunit.Assert.Throws<System.ArgumentException>(() => Module1.IteratorEquals((std.EntryConstIterator*)beginPointer, (std.EntryConstIterator*)otherPointer));
 			}
 			finally
 			{
