@@ -58,7 +58,7 @@ internal partial class Module1
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public static partial void ThrowModuleLoadException(string p0, System.Exception p1);
+	public static partial void ThrowModuleLoadException(string message, System.Exception innerException);
 
 	[System.Runtime.InteropServices.DllImport("msvcm80.dll", EntryPoint = "ThrowModuleLoadException", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -72,11 +72,11 @@ internal partial class Module1
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public static partial void ThrowNestedModuleLoadException(System.Exception p0, System.Exception p1);
+	public static partial void ThrowNestedModuleLoadException(System.Exception innerException, System.Exception nestedException);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public static partial void RegisterModuleUninitializer(System.EventHandler p0);
+	public static partial void RegisterModuleUninitializer(System.EventHandler handler);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
@@ -104,15 +104,15 @@ internal partial class Module1
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe static partial sbyte* StringCharacters(std.CharString* p0);
+	public unsafe static partial sbyte* StringCharacters(std.CharString* text);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe static partial void* @new(uint p0);
+	public unsafe static partial void* @new(uint size);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe static partial void delete(void* p0);
+	public unsafe static partial void delete(void* pointer);
 
 	[System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "DeleteArray", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -121,11 +121,11 @@ internal partial class Module1
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public static partial void LockitEnter(int p0);
+	public static partial void LockitEnter(int lockKind);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public static partial void LockitLeave(int p0);
+	public static partial void LockitLeave(int lockKind);
 
 	[System.Runtime.InteropServices.DllImport("msvcr80.dll", EntryPoint = "ExceptionConstruct", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -143,11 +143,11 @@ internal partial class Module1
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe static partial void* _encode_pointer(void* p0);
+	public unsafe static partial void* _encode_pointer(void* pointer);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe static partial void* _decode_pointer(void* p0);
+	public unsafe static partial void* _decode_pointer(void* pointer);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
@@ -176,7 +176,7 @@ internal partial class Module1
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe static partial std.CharString* StringConstruct(std.CharString* p0, sbyte* p1);
+	public unsafe static partial std.CharString* StringConstruct(std.CharString* target, sbyte* text);
 
 	[System.Runtime.InteropServices.DllImport("msvcp80.dll", EntryPoint = "StringAssign", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -241,15 +241,15 @@ internal partial class Module1
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public static partial double fabs(double p0);
+	public static partial double fabs(double x);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public static partial double exp(double p0);
+	public static partial double exp(double x);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public unsafe static partial long _time64(long* p0);
+	public unsafe static partial long _time64(long* time);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]

@@ -7,20 +7,20 @@ internal partial class Module1
 
 	internal static readonly System.Collections.Concurrent.ConcurrentDictionary<int, object> lockitLocks = new System.Collections.Concurrent.ConcurrentDictionary<int, object>();
 
-	public static partial void ThrowModuleLoadException(string p0, System.Exception p1)
+	public static partial void ThrowModuleLoadException(string message, System.Exception innerException)
 	{
-		throw new System.Exception(p0, p1);
+		throw new System.Exception(message, innerException);
 	}
 
-	public static partial void ThrowNestedModuleLoadException(System.Exception p0, System.Exception p1)
+	public static partial void ThrowNestedModuleLoadException(System.Exception innerException, System.Exception nestedException)
 	{
-		throw new System.AggregateException("The C++ module failed to load, and so did the cleanup after it.", p0, p1);
+		throw new System.AggregateException("The C++ module failed to load, and so did the cleanup after it.", innerException, nestedException);
 	}
 
-	public static partial void RegisterModuleUninitializer(System.EventHandler p0)
+	public static partial void RegisterModuleUninitializer(System.EventHandler handler)
 	{
-		System.AppDomain.CurrentDomain.DomainUnload += p0;
-		System.AppDomain.CurrentDomain.ProcessExit += p0;
+		System.AppDomain.CurrentDomain.DomainUnload += handler;
+		System.AppDomain.CurrentDomain.ProcessExit += handler;
 	}
 
 	public static partial void _cexit()
@@ -34,52 +34,52 @@ internal partial class Module1
 		System.Environment.Exit(3);
 	}
 
-	public unsafe static partial long _time64(long* p0)
+	public unsafe static partial long _time64(long* time)
 	{
 		long result = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-		if (p0 != null)
+		if (time != null)
 		{
-			*p0 = result;
+			*time = result;
 		}
 		return result;
 	}
 
-	public static partial double exp(double p0)
+	public static partial double exp(double x)
 	{
-		return System.Math.Exp(p0);
+		return System.Math.Exp(x);
 	}
 
-	public static partial double fabs(double p0)
+	public static partial double fabs(double x)
 	{
-		return System.Math.Abs(p0);
+		return System.Math.Abs(x);
 	}
 
-	public unsafe static partial std.CharString* StringConstruct(std.CharString* p0, sbyte* p1)
+	public unsafe static partial std.CharString* StringConstruct(std.CharString* target, sbyte* text)
 	{
 		int length = 0;
-		while (p1[length] != 0)
+		while (text[length] != 0)
 		{
 			length++;
 		}
 		sbyte* characters = (sbyte*)Module1.@new((uint)length + 1u);
-		System.Buffer.MemoryCopy(p1, characters, length + 1, length + 1);
-		*(sbyte**)p0 = characters;
-		return p0;
+		System.Buffer.MemoryCopy(text, characters, length + 1, length + 1);
+		*(sbyte**)target = characters;
+		return target;
 	}
 
-	public unsafe static partial sbyte* StringCharacters(std.CharString* p0)
+	public unsafe static partial sbyte* StringCharacters(std.CharString* text)
 	{
-		return *(sbyte**)p0;
+		return *(sbyte**)text;
 	}
 
-	public unsafe static partial void* _encode_pointer(void* p0)
+	public unsafe static partial void* _encode_pointer(void* pointer)
 	{
-		return (void*)((nint)p0 ^ Module1.pointerCookie);
+		return (void*)((nint)pointer ^ Module1.pointerCookie);
 	}
 
-	public unsafe static partial void* _decode_pointer(void* p0)
+	public unsafe static partial void* _decode_pointer(void* pointer)
 	{
-		return (void*)((nint)p0 ^ Module1.pointerCookie);
+		return (void*)((nint)pointer ^ Module1.pointerCookie);
 	}
 
 	public unsafe static partial void* _encoded_null()
@@ -87,27 +87,27 @@ internal partial class Module1
 		return Module1._encode_pointer(null);
 	}
 
-	public unsafe static partial void* @new(uint p0)
+	public unsafe static partial void* @new(uint size)
 	{
-		return System.Runtime.InteropServices.Marshal.AllocHGlobal((int)p0).ToPointer();
+		return System.Runtime.InteropServices.Marshal.AllocHGlobal((int)size).ToPointer();
 	}
 
-	public unsafe static partial void delete(void* p0)
+	public unsafe static partial void delete(void* pointer)
 	{
-		if (p0 != null)
+		if (pointer != null)
 		{
-			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)p0);
+			System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)pointer);
 		}
 	}
 
-	public static partial void LockitEnter(int p0)
+	public static partial void LockitEnter(int lockKind)
 	{
-		System.Threading.Monitor.Enter(Module1.lockitLocks.GetOrAdd(p0, kind => new object()));
+		System.Threading.Monitor.Enter(Module1.lockitLocks.GetOrAdd(lockKind, kind => new object()));
 	}
 
-	public static partial void LockitLeave(int p0)
+	public static partial void LockitLeave(int lockKind)
 	{
-		System.Threading.Monitor.Exit(Module1.lockitLocks.GetOrAdd(p0, kind => new object()));
+		System.Threading.Monitor.Exit(Module1.lockitLocks.GetOrAdd(lockKind, kind => new object()));
 	}
 
 	public static partial void _invalid_parameter_noinfo()
