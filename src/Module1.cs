@@ -308,19 +308,19 @@ internal partial class Module1
 		{
 			num = 1;
 		}
-		return (byte)num != 0;
+		return num != 0;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsDllProcessAttach()
 	{
-		return (byte)((Module1.__native_dllmain_reason == 1u) ? 1 : 0) != 0;
+		return Module1.__native_dllmain_reason == 1u;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsDllProcessDetach()
 	{
-		return (byte)((Module1.__native_dllmain_reason == 0u) ? 1 : 0) != 0;
+		return Module1.__native_dllmain_reason == 0u;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -335,7 +335,7 @@ internal partial class Module1
 		{
 			num = 1;
 		}
-		return (byte)num != 0;
+		return num != 0;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -350,7 +350,7 @@ internal partial class Module1
 		{
 			num = 1;
 		}
-		if ((byte)num == 0)
+		if (num == 0)
 		{
 			return true;
 		}
@@ -363,14 +363,14 @@ internal partial class Module1
 		{
 			num2 = 1;
 		}
-		if ((byte)num2 != 0)
+		if (num2 != 0)
 		{
 			return true;
 		}
 		int num3;
 		// Once a reason is recorded, it counts as "other" only when it is neither process attach
 		// (1) nor process detach (0).
-		if (((byte)((Module1.__native_dllmain_reason == 1u) ? 1 : 0) == 0) && ((byte)((Module1.__native_dllmain_reason == 0u) ? 1 : 0) == 0))
+		if (Module1.__native_dllmain_reason != 1u && Module1.__native_dllmain_reason != 0u)
 		{
 			num3 = 1;
 		}
@@ -378,7 +378,7 @@ internal partial class Module1
 		{
 			num3 = 0;
 		}
-		return (byte)num3 != 0;
+		return num3 != 0;
 	}
 
 	internal unsafe static int KeepAliveCookie(void* cookie)
@@ -402,7 +402,7 @@ internal partial class Module1
 		{
 			num = 0;
 		}
-		return (byte)num != 0;
+		return num != 0;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -492,7 +492,7 @@ internal partial class Module1
 			// is reached only by the call that takes the counter moduleLoadCount to zero.
 			bool num = System.Threading.Interlocked.Decrement(ref Module1.moduleLoadCount) == 0;
 			Module1._app_exit_callback();
-			if ((byte)(num ? 1 : 0) != 0)
+			if (num)
 			{
 				Module1.UninitializeModule();
 			}
@@ -507,7 +507,7 @@ internal partial class Module1
 		{
 			// Undoes the moduleLoadCount increment taken in InitializeNativeModule; exceptions raised
 			// during this cleanup are reported together with the original load failure.
-			bool flag = (byte)((System.Threading.Interlocked.Decrement(ref Module1.moduleLoadCount) == 0) ? 1 : 0) != 0;
+			bool flag = System.Threading.Interlocked.Decrement(ref Module1.moduleLoadCount) == 0;
 			Module1.InvokeAppExitCallback();
 			if (flag)
 			{
@@ -755,7 +755,7 @@ internal partial class Module1
 		{
 			num = 1;
 		}
-		return (byte)num != 0;
+		return num != 0;
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
@@ -976,13 +976,13 @@ internal partial class Module1
 
 	internal static float fabsf(float _X)
 	{
-		float result = (float)Module1.fabs((double)_X);
+		float result = (float)Module1.fabs(_X);
 		return result;
 	}
 
 	internal static float FloatExp(float _X)
 	{
-		float result = (float)Module1.exp((double)_X);
+		float result = (float)Module1.exp(_X);
 		return result;
 	}
 
@@ -1046,7 +1046,7 @@ internal partial class Module1
 
 	internal unsafe static void IncreaseAbundance(Entry* entry, float incrementAmount)
 	{
-		*(float*)((byte*)entry + 4) = (float)((double)(*(float*)((byte*)entry + 4)) + (double)incrementAmount);
+		*(float*)((byte*)entry + 4) = *(float*)((byte*)entry + 4) + incrementAmount;
 	}
 
 	internal unsafe static float ReadMass(Entry* entry)
@@ -1188,7 +1188,7 @@ internal partial class Module1
 
 	internal unsafe static Entry* AllocateEntries(EntryAllocator* allocator, uint _Count)
 	{
-		Entry* result = Module1.AllocateEntryMemory(_Count, (Entry*)null);
+		Entry* result = Module1.AllocateEntryMemory(_Count, null);
 		return result;
 	}
 
@@ -1283,7 +1283,7 @@ internal partial class Module1
 
 	internal unsafe static std._Aux_cont* AllocateAux(std.AuxAllocator* allocator, uint _Count)
 	{
-		std._Aux_cont* result = Module1.AllocateAuxMemory(_Count, (std._Container_base_aux*)null);
+		std._Aux_cont* result = Module1.AllocateAuxMemory(_Count, null);
 		return result;
 	}
 
@@ -1436,7 +1436,7 @@ internal partial class Module1
 	{
 		// Walks 8 bytes at a time; _First and _Last must both lie in the same block of entries, or
 		// the loop never meets _Last.
-		while ((nint)_First != (nint)_Last)
+		while (_First != _Last)
 		{
 			Module1.DestroyEntryAt(_Al, _First);
 			_First = (Entry*)((byte*)_First + 8);
