@@ -939,33 +939,13 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal unsafe static bool IteratorsEqual(std._Iterator_base_aux* iterator, std._Iterator_base_aux* _Other)
 	{
-		int num;
-		if (*(int*)iterator == *(int*)_Other)
-		{
-			num = 1;
-		}
-		else
-		{
-			num = 0;
-		}
-		bool result = num != 0;
-		return result;
+		return *(int*)iterator == *(int*)_Other;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal unsafe static bool IteratorIsValid(std._Iterator_base_aux* iterator)
 	{
-		int num;
-		if (*(int*)iterator != 0)
-		{
-			num = 1;
-		}
-		else
-		{
-			num = 0;
-		}
-		bool result = num != 0;
-		return result;
+		return *(int*)iterator != 0;
 	}
 
 	internal unsafe static long GetTime64(long* _Time)
@@ -1244,17 +1224,7 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal unsafe static bool IteratorNotEqual(std.EntryConstIterator* iterator, std.EntryConstIterator* _Right)
 	{
-		int num;
-		if (!Module1.IteratorEquals(iterator, _Right))
-		{
-			num = 1;
-		}
-		else
-		{
-			num = 0;
-		}
-		bool result = num != 0;
-		return result;
+		return !Module1.IteratorEquals(iterator, _Right);
 	}
 
 	internal unsafe static void DeallocateEntries(EntryAllocator* allocator, Entry* _Ptr, uint count)
@@ -1333,17 +1303,7 @@ internal partial class Module1
 		{
 			Module1._invalid_parameter_noinfo();
 		}
-		int num;
-		if (*(int*)((byte*)iterator + 4) == *(int*)((byte*)_Right + 4))
-		{
-			num = 1;
-		}
-		else
-		{
-			num = 0;
-		}
-		bool result = num != 0;
-		return result;
+		return *(int*)((byte*)iterator + 4) == *(int*)((byte*)_Right + 4);
 	}
 
 	internal unsafe static std.RandomAccessIteratorBase* InitBaseIterator(std.RandomAccessIteratorBase* iterator)
