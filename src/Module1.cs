@@ -490,9 +490,9 @@ internal partial class Module1
 		{
 			// The decrement result is captured before the exit callback runs so that UninitializeModule
 			// is reached only by the call that takes the counter moduleLoadCount to zero.
-			bool num = System.Threading.Interlocked.Decrement(ref Module1.moduleLoadCount) == 0;
+			bool lastUnload = System.Threading.Interlocked.Decrement(ref Module1.moduleLoadCount) == 0;
 			Module1._app_exit_callback();
-			if (num)
+			if (lastUnload)
 			{
 				Module1.UninitializeModule();
 			}
@@ -507,9 +507,9 @@ internal partial class Module1
 		{
 			// Undoes the moduleLoadCount increment taken in InitializeNativeModule; exceptions raised
 			// during this cleanup are reported together with the original load failure.
-			bool flag = System.Threading.Interlocked.Decrement(ref Module1.moduleLoadCount) == 0;
+			bool lastUnload = System.Threading.Interlocked.Decrement(ref Module1.moduleLoadCount) == 0;
 			Module1.InvokeAppExitCallback();
-			if (flag)
+			if (lastUnload)
 			{
 				Module1.UninitializeModule();
 			}
